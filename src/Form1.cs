@@ -1,0 +1,128 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Dlubal.RFEM5;
+
+namespace Ergebniskomb_Abfrage
+{
+    public class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+        }
+        private void button1_click(object sender, EventArgs e)
+        {
+
+            IApplication iApp = null;
+            IModel iModel = null;
+            try
+            {
+                iApp = System.Runtime.InteropServices.Marshal.GetActiveObject("RFEM5.Application") as IApplication;
+
+                // Lock RFEM license
+                iApp.LockLicense();
+                iModel = iApp.GetActiveModel();
+                // Prepare operating environment
+                IModelData2 iModelData = iModel.GetModelData() as IModelData2;
+
+                // Get member by ID number
+
+
+
+                IMember iMember = iModelData.GetMember(1, ItemAt.AtNo);
+
+                // Get member effective lengths data
+
+
+
+                Dlubal.RFEM5.MemberEffectiveLengths info = iMember.GetEffectiveLengths();
+
+                // Set member number
+                info.No = 1;
+                info.CheckBucklingLoad = true;
+                info.Enabled = true;
+
+                info.FactorU = 1.1;
+                info.FactorV = 1.2;
+                info.FactorY = 1.3;
+                info.FactorZ = 1.4;
+                iModelData.PrepareModification();
+                Dlubal.RFEM5.MemberEffectiveLengths info2 = info;
+
+                // Set member effective lengths data
+
+                iMember.SetEffectiveLengths(ref info2);
+                
+
+                // Complete operating environment
+
+
+                iModelData.FinishModification(true);
+
+            }
+            catch (Exception exc)
+            {
+
+                // Show exception message
+                System.Windows.Forms.MessageBox.Show(exc.Message, exc.Source, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Release COM object
+                iModel = null;
+
+                // Unlock RFEM license
+                if (iApp != null)
+                {
+                    iApp.UnlockLicense();
+                    iApp = null;
+                }
+
+                // Free unused proxy objects of runtime-callable wrapper
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.OneSupport = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // OneSupport
+            // 
+            this.OneSupport.Location = new System.Drawing.Point(108, 48);
+            this.OneSupport.Name = "OneSupport";
+            this.OneSupport.Size = new System.Drawing.Size(75, 23);
+            this.OneSupport.TabIndex = 2;
+            this.OneSupport.Text = "Start";
+            this.OneSupport.UseVisualStyleBackColor = true;
+            this.OneSupport.Click += new System.EventHandler(this.button1_click);
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(297, 123);
+            this.Controls.Add(this.OneSupport);
+            this.Name = "Form1";
+            this.Text = "Form1";
+            this.ResumeLayout(false);
+
+        }
+
+        private Button OneSupport;
+        private System.ComponentModel.IContainer components = null;
+    }
+}
