@@ -11,8 +11,8 @@ namespace Ergebniskomb_Abfrage
         public void StartWithoutRfemShowsErrorBox()
         {
             Form box = null;
-            using (var form = new Form1())
-            using (var timer = new Timer { Interval = 200 })
+            using (Form1 form = new Form1())
+            using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
