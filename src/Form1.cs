@@ -12,7 +12,7 @@ namespace Ergebniskomb_Abfrage
         {
             InitializeComponent();
         }
-        private void button1_click(object sender, EventArgs e)
+        private void startButton_Click(object sender, EventArgs e)
         {
 
             IApplication iApp = null;
@@ -97,32 +97,32 @@ namespace Ergebniskomb_Abfrage
 
         private void InitializeComponent()
         {
-            this.OneSupport = new System.Windows.Forms.Button();
+            this.startButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // OneSupport
+            // startButton
             // 
-            this.OneSupport.Location = new System.Drawing.Point(108, 48);
-            this.OneSupport.Name = "OneSupport";
-            this.OneSupport.Size = new System.Drawing.Size(75, 23);
-            this.OneSupport.TabIndex = 2;
-            this.OneSupport.Text = "Start";
-            this.OneSupport.UseVisualStyleBackColor = true;
-            this.OneSupport.Click += new System.EventHandler(this.button1_click);
+            this.startButton.Location = new System.Drawing.Point(108, 48);
+            this.startButton.Name = "startButton";
+            this.startButton.Size = new System.Drawing.Size(75, 23);
+            this.startButton.TabIndex = 2;
+            this.startButton.Text = "Start";
+            this.startButton.UseVisualStyleBackColor = true;
+            this.startButton.Click += new System.EventHandler(this.startButton_Click);
             // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(297, 123);
-            this.Controls.Add(this.OneSupport);
+            this.Controls.Add(this.startButton);
             this.Name = "Form1";
             this.Text = "Form1";
             this.ResumeLayout(false);
 
         }
 
-        private Button OneSupport;
+        private Button startButton;
         private System.ComponentModel.IContainer components = null;
     }
 }
