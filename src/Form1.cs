@@ -49,11 +49,10 @@ namespace Ergebniskomb_Abfrage
                 info.FactorY = 1.3;
                 info.FactorZ = 1.4;
                 iModelData.PrepareModification();
-                Dlubal.RFEM5.MemberEffectiveLengths info2 = info;
 
                 // Set member effective lengths data
 
-                iMember.SetEffectiveLengths(ref info2);
+                iMember.SetEffectiveLengths(ref info);
                 
 
                 // Complete operating environment
